@@ -1,0 +1,48 @@
+using ModdingUtils.Extensions;
+using RarityLib.Utils;
+using UnityEngine;
+using UnboundLib;
+using System.Collections.Generic;
+using UnboundLib.Cards;
+using ModsPlus;
+using DeckSmithUtil;
+
+
+public class BeachedYouth : SimpleCard {
+    public override SimpleCard.CardDetails Details {
+        get => new SimpleCard.CardDetails {
+            Title = "Beached Youth",
+            Description = "Be massive, like this motionless youth, thin adventurer, for it is your destiny...",
+            ModName = "IxveTo",
+            Rarity = RarityUtils.GetRarity("Rare"),
+            Theme = CardThemeColor.CardThemeColorType.DefensiveBlue,
+            Art = DeckSmithUtil.Instance.GetArtFromUrl("https://i.postimg.cc/hPvNFhHm/Screenshot-2023-11-14-230606.png"),
+            Stats = new CardInfoStat[]
+            {
+                new CardInfoStat{positive = true, stat = "Health", amount = "+1001%",
+                    simepleAmount = CardInfoStat.SimpleAmount.aHugeAmountOf
+                },
+                new CardInfoStat{positive = false, stat = "Reload Time", amount = "+51%",
+                    simepleAmount = CardInfoStat.SimpleAmount.Some
+                }
+            }
+        };
+    }
+    public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
+        var card = new Dictionary<string, System.Action<float>> {
+            {"damage", (float val) => gun.damage = val},
+            {"health", (float val) => statModifiers.health = val},
+            {"reload", (float val) => gun.reloadTime = val},
+            {"ammo", (float val) => gun.ammo = (int)val},
+            {"projectiles", (float val) => gun.numberOfProjectiles = (int)Mathf.Max(1, val)},
+            {"bursts", (float val) => gun.bursts = (int)val},
+            {"timeBetweenBullets", (float val) => gun.timeBetweenBullets = val},
+            {"attackSpeed", (float val) => gun.attackSpeed = val},
+            {"bounces", (float val) => gun.reflects = (int)val},
+            {"bulletSpeed", (float val) => gun.projectileSpeed = val}
+        };
+
+        card["health"](11.01f);
+        card["reload"](1.51f);
+    }
+}

@@ -1,0 +1,56 @@
+using ModsPlus.CustomMethods;
+using ModsPlus;
+using ModdingUtils.Extensions;
+using RarityLib.Utils;
+using UnityEngine;
+using UnboundLib;
+using System.Collections.Generic;
+using UnboundLib.Cards;
+using DeckSmithUtil;
+
+public class BecomeSykes : SimpleCard {
+    public override SimpleCard.CardDetails Details {
+        get => new SimpleCard.CardDetails {
+            Title = "Become Sykes",
+            Description = "Be enlightened, young adventurer, for your destiny is not one of arrows in knees...",
+            ModName = "IxveTo",
+            Rarity = RarityUtils.GetRarity("Rare"),
+            Theme = CardThemeColor.CardThemeColorType.DefensiveBlue,
+            Art = DeckSmithUtil.Instance.GetArtFromUrl("https://i.postimg.cc/5yCR29C3/IMG-4237.jpg"),
+            Stats = new CardInfoStat[]
+            {
+                new CardInfoStat{positive = true, stat = "Damage", amount = "+30%",
+                    simepleAmount = CardInfoStat.SimpleAmount.Some
+                },
+                new CardInfoStat{positive = true, stat = "Health", amount = "+30%",
+                    simepleAmount = CardInfoStat.SimpleAmount.Some
+                },
+                new CardInfoStat{positive = true, stat = "Attack Speed", amount = "-40%",
+                    simepleAmount = CardInfoStat.SimpleAmount.Some
+                },
+                new CardInfoStat{positive = false, stat = "Ammunition", amount = "-2",
+                    simepleAmount = CardInfoStat.SimpleAmount.Lower
+                }
+            }
+        };
+    }
+    public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
+        var card = new Dictionary<string, System.Action<float>> {
+            {"damage", (float val) => gun.damage = val},
+            {"health", (float val) => statModifiers.health = val},
+            {"reload", (float val) => gun.reloadTime = val},
+            {"ammo", (float val) => gun.ammo = (int)val},
+            {"projectiles", (float val) => gun.numberOfProjectiles = (int)Mathf.Max(1, val)},
+            {"bursts", (float val) => gun.bursts = (int)val},
+            {"timeBetweenBullets", (float val) => gun.timeBetweenBullets = val},
+            {"attackSpeed", (float val) => gun.attackSpeed = val},
+            {"bounces", (float val) => gun.reflects = (int)val},
+            {"bulletSpeed", (float val) => gun.projectileSpeed = val}
+        };
+
+        card["damage"](1.3f);
+        card["health"](1.3f);
+        card["attackSpeed"](0.6f);
+        card["ammo"](-2f);
+    }
+}
