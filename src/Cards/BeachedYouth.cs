@@ -1,4 +1,3 @@
-using ModdingUtils.Extensions;
 using RarityLib.Utils;
 using UnityEngine;
 using UnboundLib;

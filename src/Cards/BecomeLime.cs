@@ -1,5 +1,4 @@
 using DeckSmithUtil;
-using ModdingUtils.Extensions;
 using RarityLib.Utils;
 using UnityEngine;
 using UnboundLib;
@@ -28,7 +27,7 @@ public class BecomeLime : SimpleCard
                     simepleAmount = CardInfoStat.SimpleAmount.aHugeAmountOf
                 },
                 new CardInfoStat{positive = true, stat = "Reload Time", amount = "-20%",
-                    simepleAmount = CardInfoStat.SimpleAmount.Lower
+                    simepleAmount = CardInfoStat.SimpleAmount.lower
                 },
                 new CardInfoStat{positive = true, stat = "Bounces", amount = "+3",
                     simepleAmount = CardInfoStat.SimpleAmount.Some

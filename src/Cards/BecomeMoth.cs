@@ -1,5 +1,4 @@
 using DeckSmithUtil;
-using ModdingUtils.Extensions;
 using RarityLib.Utils;
 using UnityEngine;
 using UnboundLib;

@@ -1,5 +1,4 @@
 using DeckSmithUtil;
-using ModdingUtils.Extensions;
 using RarityLib.Utils;
 using UnityEngine;
 using UnboundLib;
@@ -28,7 +27,7 @@ public class BecomeSam : SimpleCard {
                     simepleAmount = CardInfoStat.SimpleAmount.notAssigned
                 },
                 new CardInfoStat{positive = false, stat = "Reload Time", amount = "+50%",
-                    simepleAmount = CardInfoStat.SimpleAmount.Lower
+                    simepleAmount = CardInfoStat.SimpleAmount.lower
                 }
             }
         };

@@ -1,6 +1,4 @@
-using ModsPlus.CustomMethods;
 using ModsPlus;
-using ModdingUtils.Extensions;
 using RarityLib.Utils;
 using UnityEngine;
 using UnboundLib;
@@ -29,7 +27,7 @@ public class BecomeSykes : SimpleCard {
                     simepleAmount = CardInfoStat.SimpleAmount.Some
                 },
                 new CardInfoStat{positive = false, stat = "Ammunition", amount = "-2",
-                    simepleAmount = CardInfoStat.SimpleAmount.Lower
+                    simepleAmount = CardInfoStat.SimpleAmount.lower
                 }
             }
         };
