@@ -47,7 +47,7 @@ public class Um : ModsPlus.SimpleCard
 
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block)
     {
-        var s = new Dictionary<string, Action<float>>
+        var cardSetters = new Dictionary<string, Action<float>>
             {
                 { "damage", val => gun.damage = val },
                 { "health", val => statModifiers.health = val },
@@ -60,8 +60,8 @@ public class Um : ModsPlus.SimpleCard
                 { "bounces", val => gun.reflects = (int)val },
                 { "bulletSpeed", val => gun.projectileSpeed = val }
             };
-        s["ammo"](100);
-        s["damage"](0.2f);
-        s["bulletSpeed"](0.5f);
+        cardSetters["ammo"](100);
+        cardSetters["damage"](0.2f);
+        cardSetters["bulletSpeed"](0.5f);
     }
 }

@@ -89,7 +89,7 @@ public class Waldo : ModsPlus.SimpleCard
 
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block)
     {
-        var s = new Dictionary<string, Action<float>>
+        var cardSetters = new Dictionary<string, Action<float>>
             {
                 { "damage", val => gun.damage = val },
                 { "health", val => statModifiers.health = val },
@@ -102,14 +102,14 @@ public class Waldo : ModsPlus.SimpleCard
                 { "bounces", val => gun.reflects = (int)val },
                 { "bulletSpeed", val => gun.projectileSpeed = val }
             };
-        s["damage"](2);
-        s["health"](2);
-        s["reload"](0.8f);
-        s["ammo"](3);
-        s["projectiles"](1);
-        s["bursts"](1);
-        s["timeBetweenBullets"](0.2f);
-        s["attackSpeed"](0.8f);
-        s["bulletSpeed"](2);
+        cardSetters["damage"](2);
+        cardSetters["health"](2);
+        cardSetters["reload"](0.8f);
+        cardSetters["ammo"](3);
+        cardSetters["projectiles"](1);
+        cardSetters["bursts"](1);
+        cardSetters["timeBetweenBullets"](0.2f);
+        cardSetters["attackSpeed"](0.8f);
+        cardSetters["bulletSpeed"](2);
     }
 }
