@@ -27,7 +27,7 @@ public class BeachedWhale : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -40,7 +40,7 @@ public class BeachedWhale : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["health"](11);
-        card["reload"](1.5f);
+        cardSetters["health"](11);
+        cardSetters["reload"](1.5f);
     }
 }

@@ -28,7 +28,7 @@ public class BeachedYouth : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -41,7 +41,7 @@ public class BeachedYouth : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["health"](11.01f);
-        card["reload"](1.51f);
+        cardSetters["health"](11.01f);
+        cardSetters["reload"](1.51f);
     }
 }

@@ -30,7 +30,7 @@ public class BecomeCyteTix : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -43,8 +43,8 @@ public class BecomeCyteTix : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["damage"](11f);
-        card["ammo"](-100f);
-        card["reload"](1.3f);
+        cardSetters["damage"](11f);
+        cardSetters["ammo"](-100f);
+        cardSetters["reload"](1.3f);
     }
 }

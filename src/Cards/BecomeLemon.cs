@@ -33,7 +33,7 @@ public class BecomeLemon : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -46,9 +46,9 @@ public class BecomeLemon : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["reload"](0.8f);
-        card["bounces"](3f);
-        card["bulletSpeed"](3.5f);
-        card["ammo"](3f);
+        cardSetters["reload"](0.8f);
+        cardSetters["bounces"](3f);
+        cardSetters["bulletSpeed"](3.5f);
+        cardSetters["ammo"](3f);
     }
 }

@@ -36,7 +36,7 @@ public class BecomeLime : SimpleCard
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -49,9 +49,9 @@ public class BecomeLime : SimpleCard
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["health"](0.2f);
-        card["damage"](6f);
-        card["reload"](0.8f);
-        card["bounces"](3f);
+        cardSetters["health"](0.2f);
+        cardSetters["damage"](6f);
+        cardSetters["reload"](0.8f);
+        cardSetters["bounces"](3f);
     }
 }

@@ -48,7 +48,7 @@ public class BecomeMoth : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -61,14 +61,14 @@ public class BecomeMoth : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["damage"](1.1f);
-        card["health"](1.1f);
-        card["reload"](0.9f);
-        card["ammo"](2f);
-        card["bursts"](1f);
-        card["timeBetweenBullets"](-0.1f);
-        card["attackSpeed"](0.9f);
-        card["bounces"](1f);
-        card["bulletSpeed"](1.1f);
+        cardSetters["damage"](1.1f);
+        cardSetters["health"](1.1f);
+        cardSetters["reload"](0.9f);
+        cardSetters["ammo"](2f);
+        cardSetters["bursts"](1f);
+        cardSetters["timeBetweenBullets"](-0.1f);
+        cardSetters["attackSpeed"](0.9f);
+        cardSetters["bounces"](1f);
+        cardSetters["bulletSpeed"](1.1f);
     }
 }

@@ -33,7 +33,7 @@ public class BecomeSam : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -46,9 +46,9 @@ public class BecomeSam : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["ammo"](5f);
-        card["attackSpeed"](0.6f);
-        card["damage"](1.5f);
-        card["reload"](1.5f);
+        cardSetters["ammo"](5f);
+        cardSetters["attackSpeed"](0.6f);
+        cardSetters["damage"](1.5f);
+        cardSetters["reload"](1.5f);
     }
 }

@@ -33,7 +33,7 @@ public class BecomeSykes : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -46,9 +46,9 @@ public class BecomeSykes : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["damage"](1.3f);
-        card["health"](1.3f);
-        card["attackSpeed"](0.6f);
-        card["ammo"](-2f);
+        cardSetters["damage"](1.3f);
+        cardSetters["health"](1.3f);
+        cardSetters["attackSpeed"](0.6f);
+        cardSetters["ammo"](-2f);
     }
 }

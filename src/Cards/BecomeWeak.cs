@@ -30,7 +30,7 @@ public class BecomeWeak : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -43,8 +43,8 @@ public class BecomeWeak : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["damage"](0.9f);
-        card["bulletSpeed"](0.5f);
-        card["reload"](1.1f);
+        cardSetters["damage"](0.9f);
+        cardSetters["bulletSpeed"](0.5f);
+        cardSetters["reload"](1.1f);
     }
 }

@@ -37,7 +37,7 @@ public class Constipation : SimpleCard {
         };
     }
     public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) {
-        var card = new Dictionary<string, System.Action<float>> {
+        var cardSetters = new Dictionary<string, System.Action<float>> {
             {"damage", (float val) => gun.damage = val},
             {"health", (float val) => statModifiers.health = val},
             {"reload", (float val) => gun.reloadTime = val},
@@ -50,10 +50,10 @@ public class Constipation : SimpleCard {
             {"bulletSpeed", (float val) => gun.projectileSpeed = val}
         };
 
-        card["bulletSpeed"](0.4f);
-        card["timeBetweenBullets"](0.2f);
-        card["bursts"](2f);
-        card["ammo"](20f);
-        card["projectiles"](4f);
+        cardSetters["bulletSpeed"](0.4f);
+        cardSetters["timeBetweenBullets"](0.2f);
+        cardSetters["bursts"](2f);
+        cardSetters["ammo"](20f);
+        cardSetters["projectiles"](4f);
     }
 }
