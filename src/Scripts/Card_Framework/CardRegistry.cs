@@ -33,9 +33,9 @@ public static class CardRegistry
     }
 
     // Get a card 
-    public static CardInfo GetCard(Type T)
+    public static CardInfo GetCard(Type cardType)
     {
-        if (storedCardInfo.TryGetValue(T, out var card)) {
+        if (storedCardInfo.TryGetValue(cardType, out var card)) {
             return card;
         }
 
